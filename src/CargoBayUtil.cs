@@ -180,8 +180,6 @@ namespace Game
                     }
                     ProgramState.lastMessageResource = resource;
                     ProgramUtil.Message(ProgramState.language.GetText("beamedDown", ProgramState.language.GetTileName(resource), ProgramState.messageQuantity));
-                    // give rating
-                    EntityUtil.ModifyRating(entity, 1, 25);
                     // set cloning vat
                     entity.SetAir(x, z, 121);
                     // change inventory
@@ -203,6 +201,8 @@ namespace Game
                             case 9: GameState.headline = ProgramState.language.GetText("eventColonyRatto") + entity.name; break;
                         }
                     }
+                    // give rating
+                    EntityUtil.ModifyRating(entity, 1, 25);
                     // redraw active tiles
                     GameState.activeTilesDirty = true;
                 }

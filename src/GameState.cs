@@ -169,7 +169,7 @@ namespace Game
 		/// Fixed pool of 256 particles; lastGravityParticle and lastShipParticle track a position
 		/// within these pools.
 		/// </summary>
-		public static GravityParticle[] gravityParticles = new GravityParticle[256];
+		public static MovingParticle[] gravityParticles = new MovingParticle[256];
 
 		public static ShopItem[] currentMenu;
 
@@ -374,7 +374,7 @@ namespace Game
 
 		public static bool[,] floodFillMap;
 
-		public static ShipParticle[] shipParticles = new ShipParticle[256];
+		public static MovingParticle[] shipParticles = new MovingParticle[256];
 
 		public static short engineColour;
 

@@ -1,0 +1,6 @@
+namespace Game
+{
+	class ShopItem
+	{
+	}
+}
