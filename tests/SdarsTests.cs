@@ -1,3 +1,4 @@
+using System.Reflection;
 using Xunit;
 
 namespace Game.Tests
@@ -56,6 +57,14 @@ namespace Game.Tests
 			Assert.Equal(18, Sdars.GetMenuWidth(Sdars.BRIDGE_ACTIONS_MENU));
 			Assert.Equal(1, Sdars.GetMenuWidth(Sdars.VERTICAL_MENU));
 			Assert.Equal(1, Sdars.GetMenuWidth(new SdarsButton[0]));
+			// every label of every menu has its text
+			foreach (FieldInfo field in typeof(Sdars).GetFields())
+			{
+				if (field.GetValue(null) is SdarsButton[] menu)
+				{
+					Assert.InRange(Sdars.GetMenuWidth(menu), 1, 30);
+				}
+			}
 		}
 
 		[Fact]
