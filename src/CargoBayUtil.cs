@@ -138,7 +138,8 @@ namespace Game
 		public static void Jettison(byte resource)
 		{
 			// count how many times in a row the same resource is jettisoned
-			if (ProgramState.lastMessageResource == resource)
+			string messageJettisoned = ProgramState.language.GetText("jettisoned");
+			if (ProgramState.message != null && ProgramState.message.StartsWith(messageJettisoned.Substring(0, messageJettisoned.Length - 10)) && ProgramState.lastMessageResource == resource)
 			{
 				ProgramState.messageQuantity++;
 			} else
@@ -241,6 +242,7 @@ namespace Game
                     }
                     ProgramState.lastMessageResource = resource;
                     ProgramUtil.Message(ProgramState.language.GetText("beamedDown", ProgramState.language.GetTileName(resource), ProgramState.messageQuantity));
+                    entity.SetGround(x, z, resource);
                     Take(resource);
 				}
 				else if (GameState.cargoBay[slot, 0] == 161)
@@ -287,7 +289,6 @@ namespace Game
 				}
 				else
 				{
-					beeper.BeepAcknowledge();
 					byte groundTile = entity.GetGround(x, z);
 					byte airTile = entity.GetAir(x, z);
 					if ((entity.type == 1 || entity.type == 4) ?
@@ -306,6 +307,7 @@ namespace Game
                                     case 130:
                                     case 134:
                                     case 161:
+                                        beeper.BeepAcknowledge();
                                         // count how many times in a row the same resource is beamed down
                                         if (ProgramState.message != null && ProgramState.message.StartsWith(messageBeamed.Substring(0, messageBeamed.Length - 10)) && ProgramState.lastMessageResource == resource)
                                         {
@@ -329,6 +331,7 @@ namespace Game
 							}
 							else
 							{ // normal beam down
+                                beeper.BeepAcknowledge();
                                 // count how many times in a row the same resource is beamed down
                                 if (ProgramState.message != null && ProgramState.message.StartsWith(messageBeamed.Substring(0, messageBeamed.Length - 10)) && ProgramState.lastMessageResource == resource)
                                 {

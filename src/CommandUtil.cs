@@ -113,18 +113,24 @@ namespace Game
                         {
                             System checkingSystem = PlayerUtil.GetCurrentSystem();
                             Entity checkingEntity4 = PlayerUtil.GetCurrentEntity(checkingSystem);
-                            for (int i = 0; i < 25; i++)
+                            if (checkingEntity4 != null)
                             {
-                                SystemUtil.SpawnHive(checkingSystem, checkingEntity4);
+                                for (int i = 0; i < 25; i++)
+                                {
+                                    SystemUtil.SpawnHive(checkingSystem, checkingEntity4);
+                                }
                             }
                         }
                         break;
                     case "/i8;;no": // smash meteor random
                         System checkingSystem2 = PlayerUtil.GetCurrentSystem();
                         Entity checkingEntity5 = PlayerUtil.GetCurrentEntity(checkingSystem2);
-                        EntityUtil.SmashMeteorInto(checkingEntity5);
-                        ProgramUtil.Message(ProgramState.language.GetText("meteorLanded"));
-                        GameState.headline = ProgramState.language.GetText("eventMeteor") + checkingEntity5.name + ProgramState.language.GetText("eventIn") + checkingSystem2.name + ProgramState.language.GetText("eventSystem");
+                        if (checkingEntity5 != null)
+                        {
+                            EntityUtil.SmashMeteorInto(checkingEntity5);
+                            ProgramUtil.Message(ProgramState.language.GetText("meteorLanded"));
+                            GameState.headline = ProgramState.language.GetText("eventMeteor") + checkingEntity5.name + ProgramState.language.GetText("eventIn") + checkingSystem2.name + ProgramState.language.GetText("eventSystem");
+                        }
                         break;
                     case "/JLk": // get
                     case "/JLk<Lk;": // get item

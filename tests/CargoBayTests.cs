@@ -98,7 +98,7 @@ namespace Game.Tests
 			CargoBayUtil.BeamDown(beeper, 0, planet, 7, 7);
 			Assert.Equal(30, planet.GetGround(7, 7));
 
-			// random ground swallows it
+			// random ground takes it as ground too
 			planet.SetGround(8, 8, 1);
 			CargoBayUtil.BeamDown(beeper, 0, planet, 8, 8);
 			Assert.False(CargoBayUtil.Contains(30));
