@@ -343,10 +343,10 @@ namespace Game
 		public static readonly short[] TEXTURE_3D_BACK_COLOURS = new short[MAX_WALL_TEXTURES];
 
 		/// <summary>
-		/// Sized with a literal that must match MAX_GEOMETRIES; the constructor only fills ids 1 to
-		/// 14, so the maze ids 15 to 21 stay the default char.
+		/// Sized by MAX_GEOMETRIES; the constructor only fills ids 1 to 14, so the maze ids 15 to 21
+		/// stay the default char.
 		/// </summary>
-		public static readonly char[] GEOM_3D_CHARACTERS = new char[22];
+		public static readonly char[] GEOM_3D_CHARACTERS = new char[MAX_GEOMETRIES];
 
 		/// <summary>
 		/// Runs once before any static member of Constant3d is first used, so the colour and
