@@ -66,7 +66,7 @@ namespace Game
 						break;
                     case "/>kn2>n2L2k": // egg reset
                         ProgramUtil.Message(ObfuscationUtil.Deobfuscate("\x0008"));
-                        InteriorUtil.ChangeTile(GameState.shipAndDockMap, 30, 19, 4, 6);
+                        InteriorUtil.ChangeTile(GameState.shipAndDockMap, 30, 19, Constant3d.GEOMETRY_PASSABLE_HORIZONTAL, Constant3d.TEX_W_STATION_DOOR_OPEN);
                         break;
 					case "/>k()Z": // give all collectibles (easter egg)
 						for (byte i = 240; i <= 253; i++)
