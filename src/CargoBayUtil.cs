@@ -6,15 +6,15 @@ namespace Game
 	{
 		public static void ResetCargoBay(byte[,] startingCargoBay)
 		{
-			for (int i = startingCargoBay.GetLength(0), j = 0; j < i; j++)
+			for (int i = 0; i < startingCargoBay.GetLength(0); i++)
 			{
-				Give((byte)startingCargoBay[j, 0], (short)startingCargoBay[j, 1]);
+				Give(startingCargoBay[i, 0], startingCargoBay[i, 1]);
 			}
 		}
 
 		public static void Give(byte resource)
 		{
-			Give(resource, (short)1);
+			Give(resource, 1);
 		}
 
 		public static void Give(byte resource, short amount)
@@ -22,9 +22,9 @@ namespace Game
 			bool done = false;
 			for (int i = 0; i < 30 && !done; i++)
 			{
-				if (GameState.cargoBay[i, 0] == (short)resource)
+				if (GameState.cargoBay[i, 0] == resource)
 				{
-					if (GameState.cargoBay[i, 1] < 32767 - amount)
+					if (GameState.cargoBay[i, 1] < short.MaxValue - amount)
 					{
 						GameState.cargoBay[i, 1] += amount;
 					} else
@@ -42,7 +42,7 @@ namespace Game
 					if (GameState.cargoBay[i, 0] == 0)
 					{
 						GameState.cargoBay[i, 0] = resource;
-						if (GameState.cargoBay[i, 1] < 32767 - amount)
+						if (GameState.cargoBay[i, 1] < short.MaxValue - amount)
 						{
 							GameState.cargoBay[i, 1] += amount;
 						} else
@@ -64,7 +64,7 @@ namespace Game
 			bool done = false;
 			for (int i = 0; i < 30 && !done; i++)
 			{
-				if (GameState.cargoBay[i, 0] == (short)resource || GameState.cargoBay[i, 0] == 0)
+				if (GameState.cargoBay[i, 0] == resource || GameState.cargoBay[i, 0] == 0)
 				{
 					if (GameState.cargoBay[i, 1] < 32766)
 					{
@@ -82,14 +82,14 @@ namespace Game
 
 		public static void Take(byte resource)
 		{
-			Take(resource, (short)1);
+			Take(resource, 1);
 		}
 
 		public static void Take(byte resource, short amount)
 		{
 			for (int i = 0; i < 30; i++)
 			{
-				if (GameState.cargoBay[i, 0] == (short)resource && GameState.cargoBay[i, 1] >= amount)
+				if (GameState.cargoBay[i, 0] == resource && GameState.cargoBay[i, 1] >= amount)
 				{
 					GameState.cargoBay[i, 1] -= amount;
 					if (GameState.cargoBay[i, 1] <= 0)
