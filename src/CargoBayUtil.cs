@@ -357,7 +357,7 @@ namespace Game
 							if (entity.type == 1 && TileUtil.SanctuaryCompleted(entity))
 							{
 								TileUtil.ClearSanctuary(entity);
-								TileUtil.GenerateSanctuaryCloud(entity, 32, 16);
+								TileUtil.GenerateSanctuaryCloud(entity, TileUtil.SANCTUARY_X, TileUtil.SANCTUARY_Z);
 								TransmissionUtil.Send(SpeciesUtil.GetTransmissionPortrait(GameState.species), ProgramState.language.GetText("sanctuaryRevealed"));
 							}
 						}

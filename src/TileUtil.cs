@@ -3,8 +3,8 @@ namespace Game
 	class TileUtil
 	{
 		// the sanctuary stands at the centre of a small world
-		private const int SANCTUARY_X = 32;
-		private const int SANCTUARY_Z = 16;
+		public const int SANCTUARY_X = 32;
+		public const int SANCTUARY_Z = 16;
 
 		public static bool IsPickerGround(byte tile)
 		{
